@@ -1,8 +1,5 @@
 using UnityEngine;
-using UnityScript;
 using System.Collections;
-using Boo.Lang;
-using UnityScript.Lang;
 
 public partial class GamePlay : MonoBehaviour
 {

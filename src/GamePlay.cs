@@ -5,7 +5,7 @@ using System.Collections;
 [System.Serializable]
 public partial class GamePlay : MonoBehaviour {
     
-	public object insenemyDie;
+	public GameObject insenemyDie;
     public GameObject character;
     public GameObject enemies;
     public GameObject handGun;
@@ -51,11 +51,6 @@ public partial class GamePlay : MonoBehaviour {
     /// 4 and 50–59 wave 5. Slot i of wave N goes with wayPointN[i] and the matching enemyPower
     /// index.
     /// </summary>
-    public int zombieHits10, zombieHits11;
-    public int zombieHits20, zombieHits21, zombieHits22, zombieHits23;
-    public int zombieHits30, zombieHits31, zombieHits32, zombieHits33, zombieHits34, zombieHits35;
-    public int zombieHits40, zombieHits41, zombieHits42, zombieHits43, zombieHits44, zombieHits45, zombieHits46, zombieHits47;
-    public int zombieHits50, zombieHits51, zombieHits52, zombieHits53, zombieHits54, zombieHits55, zombieHits56, zombieHits57, zombieHits58, zombieHits59;
     public bool showSniper;
     public bool drawBlood;
     public bool timeCheckForGenRand;

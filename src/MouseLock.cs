@@ -1,5 +1,10 @@
 using UnityEngine;
 
+/// <summary>
+/// The axes a swipe turns.
+/// </summary>
+public enum RotationAxes { MouseXAndY = 0, MouseX = 1, MouseY = 2 }
+
 ///<summary>
 ///Rotates the player object when user swipes at the screen.
 ///</summary>
