@@ -31,7 +31,7 @@ namespace UnityEngine
 
     internal static void Say(string line)
     {
-      if (!building) output.WriteLine(line);
+      if (!building) output.WriteLine(Time.time.ToString("0.00") + " " + line);
     }
 
     /// <summary>Runs one frame: Start, Update, coroutines, tweens, OnGUI, then destroys and scene loads.</summary>
