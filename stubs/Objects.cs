@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -23,6 +24,9 @@ namespace UnityEngine
       Host.Wake(clone);
       return clone as T;
     }
+
+    public static T FindObjectOfType<T>() where T : Object =>
+      Host.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<T>().FirstOrDefault();
 
     public static void Destroy(Object obj) => Destroy(obj, 0);
 
