@@ -11,7 +11,6 @@ namespace UnityEngine
     public static Vector2 zero => new Vector2(0, 0);
     public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
     public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
-    public override string ToString() => $"({x:0.##}, {y:0.##})";
   }
 
   public struct Vector3
@@ -119,7 +118,6 @@ namespace UnityEngine
 
   public static class Mathf
   {
-    public const float PI = MathF.PI;
     public const float Deg2Rad = MathF.PI / 180;
     public static float Clamp(float value, float min, float max) => value < min ? min : value > max ? max : value;
     public static float Ceil(float f) => MathF.Ceiling(f);

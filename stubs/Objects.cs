@@ -84,7 +84,6 @@ namespace UnityEngine
     internal bool awake, started;
 
     public T GetComponent<T>() => gameObject.GetComponent<T>();
-    public Component GetComponent(string type) => gameObject.GetComponent(type);
     internal Component Copy() => (Component)MemberwiseClone();
   }
 
@@ -115,8 +114,6 @@ namespace UnityEngine
     }
 
     public Vector3 forward => rotation * Vector3.forward;
-    public Vector3 right => rotation * Vector3.right;
-    public Vector3 up => rotation * Vector3.up;
 
     public void SetParent(Transform newParent)
     {
