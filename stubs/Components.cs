@@ -55,12 +55,12 @@ namespace UnityEngine
         if (box == null) continue;
         Quaternion toLocal = Quaternion.Inverse(o.transform.rotation);
         Vector3 origin = toLocal * (ray.origin - o.transform.position) - box.center, direction = toLocal * ray.direction;
+        float[] froms = { origin.x, origin.y, origin.z }, alongs = { direction.x, direction.y, direction.z };
+        float[] halves = { box.size.x / 2, box.size.y / 2, box.size.z / 2 };
         float enter = float.NegativeInfinity, exit = maxDistance;
         for (int axis = 0; axis < 3 && enter <= exit; axis++)
         {
-          float from = axis == 0 ? origin.x : axis == 1 ? origin.y : origin.z;
-          float along = axis == 0 ? direction.x : axis == 1 ? direction.y : direction.z;
-          float half = (axis == 0 ? box.size.x : axis == 1 ? box.size.y : box.size.z) / 2;
+          float from = froms[axis], along = alongs[axis], half = halves[axis];
           if (MathF.Abs(along) < 1e-7f)
           {
             if (from < -half || from > half) enter = float.PositiveInfinity;

@@ -175,7 +175,6 @@ namespace UnityEngine
       if (obj is Component c) c.gameObject.components.Remove(c);
       if (obj is not GameObject gameObject) return;
       objects.Remove(gameObject);
-      gameObject.transform.destroyed = true;
       gameObject.components.ForEach(component => component.destroyed = true);
       foreach (Transform child in gameObject.transform.Children.ToList()) Remove(child.gameObject);
       gameObject.transform.SetParent(null);

@@ -33,7 +33,7 @@ public class LTDescr
     if (owner is not null && !owner) return false;
     passed += deltaTime;
     if (passed < delay) return true;
-    if (!begun) { begun = true; begin(); }
+    if (!begun) { begun = true; begin?.Invoke(); }
     float t = time > 0 ? Mathf.Clamp((passed - delay) / time, 0, 1) : 1;
     apply(Ease(t));
     return t < 1;
@@ -92,7 +92,6 @@ public static class LeanTween
     float done = 0;
     LTDescr tween = Add(time);
     tween.owner = gameObject;
-    tween.begin = () => done = 0;
     tween.apply = v =>
     {
       gameObject.transform.rotation = gameObject.transform.rotation * Quaternion.AngleAxis(v * add - done, axis);
