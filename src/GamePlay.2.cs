@@ -71,7 +71,7 @@ public partial class GamePlay : MonoBehaviour
                         wayPoint3[0].GetComponent<Animation>().Play("attack2");
                     }
                 }
-                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0f)));
+                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0)));
             }
             else
             {
@@ -109,7 +109,7 @@ public partial class GamePlay : MonoBehaviour
                         wayPoint3[1].GetComponent<Animation>().Play("attack2");
                     }
                 }
-                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0f)));
+                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0)));
             }
             else
             {
@@ -144,7 +144,7 @@ public partial class GamePlay : MonoBehaviour
                         wayPoint3[2].GetComponent<Animation>().Play("attack2");
                     }
                 }
-                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0f)));
+                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0)));
             }
             else
             {
@@ -179,7 +179,7 @@ public partial class GamePlay : MonoBehaviour
                         wayPoint3[3].GetComponent<Animation>().Play("attack2");
                     }
                 }
-                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0f)));
+                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0)));
             }
             else
             {
@@ -214,7 +214,7 @@ public partial class GamePlay : MonoBehaviour
                         wayPoint3[4].GetComponent<Animation>().Play("attack2");
                     }
                 }
-                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0f)));
+                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0)));
             }
             else
             {
@@ -249,7 +249,7 @@ public partial class GamePlay : MonoBehaviour
                         wayPoint3[5].GetComponent<Animation>().Play("attack2");
                     }
                 }
-                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0f)));
+                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0)));
             }
             else
             {
@@ -352,7 +352,7 @@ public partial class GamePlay : MonoBehaviour
                         wayPoint4[0].GetComponent<Animation>().Play("attack2");
                     }
                 }
-                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0f)));
+                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0)));
             }
             else
             {
@@ -388,7 +388,7 @@ public partial class GamePlay : MonoBehaviour
                         wayPoint4[1].GetComponent<Animation>().Play("attack2");
                     }
                 }
-                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0f)));
+                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0)));
             }
             else
             {
@@ -423,7 +423,7 @@ public partial class GamePlay : MonoBehaviour
                         wayPoint4[2].GetComponent<Animation>().Play("attack2");
                     }
                 }
-                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0f)));
+                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0)));
             }
             else
             {
@@ -458,7 +458,7 @@ public partial class GamePlay : MonoBehaviour
                         wayPoint4[3].GetComponent<Animation>().Play("attack2");
                     }
                 }
-                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0f)));
+                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0)));
             }
             else
             {
@@ -493,7 +493,7 @@ public partial class GamePlay : MonoBehaviour
                         wayPoint4[4].GetComponent<Animation>().Play("attack2");
                     }
                 }
-                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0f)));
+                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0)));
             }
             else
             {
@@ -528,7 +528,7 @@ public partial class GamePlay : MonoBehaviour
                         wayPoint4[5].GetComponent<Animation>().Play("attack2");
                     }
                 }
-                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0f)));
+                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0)));
             }
             else
             {
@@ -563,7 +563,7 @@ public partial class GamePlay : MonoBehaviour
                         wayPoint4[6].GetComponent<Animation>().Play("attack2");
                     }
                 }
-                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0f)));
+                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0)));
             }
             else
             {
@@ -598,7 +598,7 @@ public partial class GamePlay : MonoBehaviour
                         wayPoint4[7].GetComponent<Animation>().Play("attack2");
                     }
                 }
-                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0f)));
+                playerPower = (int)(playerPower - (Time.deltaTime * (3 / 1000000000000.0)));
             }
             else
             {

@@ -50,8 +50,8 @@ public IEnumerator EnemyFive(){
 		wayPoint5[0].GetComponent<Animation>().Play("attack1");
 	else if(enemyPower[20] > 0)
 		wayPoint5[0].GetComponent<Animation>().Play("attack2");
-		// The float result is cast back to int, which truncates toward zero.
-		playerPower = (int)(playerPower - Time.deltaTime * 3e-12f);
+		// The double result stays just under the whole number, so the cast to int takes one point.
+		playerPower = (int)(playerPower - Time.deltaTime * 3e-12);
 		
 		
 	}else{
@@ -75,7 +75,7 @@ public IEnumerator EnemyFive(){
 		wayPoint5[1].GetComponent<Animation>().Play("attack1");
 	else if(enemyPower[21] > 0)
 		wayPoint5[1].GetComponent<Animation>().Play("attack2");
-		playerPower = (int)(playerPower - Time.deltaTime * 3e-12f);
+		playerPower = (int)(playerPower - Time.deltaTime * 3e-12);
 		
 		
 	}else{
@@ -97,7 +97,7 @@ public IEnumerator EnemyFive(){
 		wayPoint5[2].GetComponent<Animation>().Play("attack1");
 	else if(enemyPower[22] > 0)
 		wayPoint5[2].GetComponent<Animation>().Play("attack2");
-		playerPower = (int)(playerPower - Time.deltaTime * 3e-12f);
+		playerPower = (int)(playerPower - Time.deltaTime * 3e-12);
 		
 		
 	}else{
@@ -119,7 +119,7 @@ public IEnumerator EnemyFive(){
 		wayPoint5[3].GetComponent<Animation>().Play("attack1");
 	else if(enemyPower[23] > 0)
 		wayPoint5[3].GetComponent<Animation>().Play("attack2");
-		playerPower = (int)(playerPower - Time.deltaTime * 3e-12f);
+		playerPower = (int)(playerPower - Time.deltaTime * 3e-12);
 		
 		
 	}else{
@@ -141,7 +141,7 @@ public IEnumerator EnemyFive(){
 		wayPoint5[4].GetComponent<Animation>().Play("attack1");
 	else if(enemyPower[24] > 0)
 		wayPoint5[4].GetComponent<Animation>().Play("attack2");
-		playerPower = (int)(playerPower - Time.deltaTime * 3e-12f);
+		playerPower = (int)(playerPower - Time.deltaTime * 3e-12);
 		
 		
 	}else{
@@ -163,7 +163,7 @@ public IEnumerator EnemyFive(){
 		wayPoint5[5].GetComponent<Animation>().Play("attack1");
 	else if(enemyPower[25] > 0)
 		wayPoint5[5].GetComponent<Animation>().Play("attack2");
-		playerPower = (int)(playerPower - Time.deltaTime * 3e-12f);
+		playerPower = (int)(playerPower - Time.deltaTime * 3e-12);
 		
 		
 	}else{
@@ -185,7 +185,7 @@ public IEnumerator EnemyFive(){
 		wayPoint5[6].GetComponent<Animation>().Play("attack1");
 	else if(enemyPower[26] > 0)
 		wayPoint5[6].GetComponent<Animation>().Play("attack2");
-		playerPower = (int)(playerPower - Time.deltaTime * 3e-12f);
+		playerPower = (int)(playerPower - Time.deltaTime * 3e-12);
 		
 		
 	}else{
@@ -207,7 +207,7 @@ public IEnumerator EnemyFive(){
 		wayPoint5[7].GetComponent<Animation>().Play("attack1");
 	else if(enemyPower[27] > 0)
 		wayPoint5[7].GetComponent<Animation>().Play("attack2");
-		playerPower = (int)(playerPower - Time.deltaTime * 3e-12f);
+		playerPower = (int)(playerPower - Time.deltaTime * 3e-12);
 		
 		
 	}else{
@@ -229,7 +229,7 @@ public IEnumerator EnemyFive(){
 		wayPoint5[8].GetComponent<Animation>().Play("attack1");
 	else if(enemyPower[28] > 0)
 		wayPoint5[8].GetComponent<Animation>().Play("attack2");
-		playerPower = (int)(playerPower - Time.deltaTime * 3e-12f);
+		playerPower = (int)(playerPower - Time.deltaTime * 3e-12);
 		
 		
 	}else{
@@ -251,7 +251,7 @@ public IEnumerator EnemyFive(){
 		wayPoint5[9].GetComponent<Animation>().Play("attack1");
 	else if(enemyPower[29] > 0)
 		wayPoint5[9].GetComponent<Animation>().Play("attack2");
-		playerPower = (int)(playerPower - Time.deltaTime * 3e-12f);
+		playerPower = (int)(playerPower - Time.deltaTime * 3e-12);
 		
 		
 	}else{

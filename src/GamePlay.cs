@@ -512,7 +512,7 @@ public partial class GamePlay : MonoBehaviour {
                 else if (enemyPower[0] > 0)
                     wayPoint1[0].GetComponent<Animation>().Play("attack2");
 
-                playerPower = (int)(playerPower - Time.deltaTime * 0.00000000003f);
+                playerPower = (int)(playerPower - Time.deltaTime * 0.00000000003);
             }
             else if (zombieHits10 == 1 && stopCrawl10 == false) {
                 startMoving10 = false;
@@ -538,7 +538,7 @@ public partial class GamePlay : MonoBehaviour {
                 else if (enemyPower[1] > 0)
                     wayPoint1[1].GetComponent<Animation>().Play("attack2");
 
-                playerPower = (int)(playerPower - Time.deltaTime * 0.00000000003f);
+                playerPower = (int)(playerPower - Time.deltaTime * 0.00000000003);
             }
             else if (zombieHits11 == 1 && stopCrawl11 == false) {
                 startMoving11 = false;
@@ -589,7 +589,7 @@ public partial class GamePlay : MonoBehaviour {
                 else if (enemyPower[2] > 0)
                     wayPoint2[0].GetComponent<Animation>().Play("attack2");
 
-                playerPower = (int)(playerPower - Time.deltaTime * 0.000000000003f);
+                playerPower = (int)(playerPower - Time.deltaTime * 0.000000000003);
             }
             else if (zombieHits20 == 1 && stopCrawl20 == false) {
                 wayPoint2[0].GetComponent<Animation>().Play("crawl");
@@ -610,7 +610,7 @@ public partial class GamePlay : MonoBehaviour {
                 else if (enemyPower[3] > 0)
                     wayPoint2[1].GetComponent<Animation>().Play("attack2");
 
-                playerPower = (int)(playerPower - Time.deltaTime * 0.000000000003f);
+                playerPower = (int)(playerPower - Time.deltaTime * 0.000000000003);
             }
             else if (zombieHits21 == 1 && stopCrawl21 == false) {
                 wayPoint2[1].GetComponent<Animation>().Play("crawl");
@@ -632,7 +632,7 @@ public partial class GamePlay : MonoBehaviour {
                 else if (enemyPower[4] > 0)
                     wayPoint2[2].GetComponent<Animation>().Play("attack2");
 
-                playerPower = (int)(playerPower - Time.deltaTime * 0.000000000003f);
+                playerPower = (int)(playerPower - Time.deltaTime * 0.000000000003);
             }
             else if (zombieHits22 == 1 && stopCrawl22 == false) {
                 wayPoint2[2].GetComponent<Animation>().Play("crawl");
@@ -653,7 +653,7 @@ public partial class GamePlay : MonoBehaviour {
                 else if (enemyPower[5] > 0)
                     wayPoint2[3].GetComponent<Animation>().Play("attack2");
 
-                playerPower = (int)(playerPower - Time.deltaTime * 0.000000000003f);
+                playerPower = (int)(playerPower - Time.deltaTime * 0.000000000003);
             }
             else if (zombieHits23 == 1 && stopCrawl23 == false) {
                 wayPoint2[3].GetComponent<Animation>().Play("crawl");

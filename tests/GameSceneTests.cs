@@ -231,13 +231,15 @@ public class GameSceneTests
   }
 
   [Fact]
-  public void GameOverSavesOnlyABeatenBestScoreMutesAndSetsOneAdFlag()
+  public void WaveOneBitesToGameOverWhichSavesOnlyABeatenBestScoreMutesAndSetsOneAdFlag()
   {
     Start();
+    float full = Play.Shown("clockFG").rect.width;
     PlayerPrefs.SetInt("bestScore", 9);
     GamePlay.score = 4;
-    game.playerPower = 0;
-    Host.Frame();
+    Host.Run(15);
+    Assert.InRange(Play.Shown("clockFG").rect.width, 1, full * 0.9f);
+    Host.Run(20);
     Assert.True(GamePlay.isGameOver);
     Assert.Equal(9, PlayerPrefs.GetInt("bestScore"));
     Play.Click("texRestart");
@@ -248,16 +250,17 @@ public class GameSceneTests
     PlayerPrefs.SetInt("ShowAdmob", 0);
     PlayerPrefs.SetInt("ShowUnityAd", 0);
     GamePlay.score = 12;
-    game.playerPower = -3;
-    Host.Run(1);
+    Host.Run(35);
     Assert.Equal(12, PlayerPrefs.GetInt("bestScore"));
     Assert.Equal("texBGGameOver", Play.Shown("texBGGameOver")?.name);
     Assert.NotNull(Play.Shown("texRestart"));
-    Assert.NotNull(Play.Shown("texMenu"));
     Assert.Null(Play.Shown("texPause"));
     Assert.Equal(0, game.GetComponent<AudioSource>().volume);
     Assert.Equal(1, PlayerPrefs.GetInt("ShowAdmob") + PlayerPrefs.GetInt("ShowUnityAd"));
     Assert.False(game.enemies.activeSelf);
+    Play.Click("texMenu");
+    Host.Run(1.5f);
+    Assert.True(Play.Shown("12").rect.y > Play.Shown("Best").rect.y);
   }
 
   [Fact]
