@@ -111,20 +111,18 @@ public partial class GamePlay : MonoBehaviour {
     public AudioClip zombie_male_die;
     public AudioClip zombie_female_die;
     public AudioClip zombie_fat_die;
-    Rect rectFire = new Rect(Screen.width - Screen.height * 0.237f, Screen.height - Screen.height * 0.9f, Screen.height * 0.216f, Screen.height * 0.216f);
+    Rect rectFire;
     bool showAdOnce = false;
 
 	/// <summary>
-	/// SW and SH are read once, when the component is constructed. Rects built from them keep that
-	/// resolution, while rects built from Screen.width and Screen.height follow the current one on
-	/// every OnGUI call.
+	/// SW and SH are read once, in Awake: the engine allows no Screen call in a constructor or field
+	/// initializer. Rects built from them keep that resolution, while rects built from Screen.width
+	/// and Screen.height follow the current one on every OnGUI call.
 	/// </summary>
-	public GamePlay(){
+    public virtual void Awake() {
 		SW = Screen.width;
         SH = Screen.height;
-	}
-
-    public virtual void Awake() {
+        rectFire = new Rect(Screen.width - Screen.height * 0.237f, Screen.height - Screen.height * 0.9f, Screen.height * 0.216f, Screen.height * 0.216f);
         loadResources();
         showAdOnce = false;
     }

@@ -60,15 +60,6 @@ public class MouseLock : MonoBehaviour
   Rect rectRotate;
 
   /// <summary>
-  /// MouseLock Rectangle.
-  /// </summary>
-  public MouseLock ()
-  {
-    // Covers all but the right 15% of the screen, so touches there never rotate the view. Origin
-    // is bottom-left, matching Input.mousePosition.
-    rectRotate = new Rect(0, 0, Screen.width-Screen.width*0.15f, Screen.height);
-  }
-  /// <summary>
   /// Update MouseLock.
   /// </summary>
   public virtual void Update ()
@@ -114,6 +105,10 @@ public class MouseLock : MonoBehaviour
   /// </summary>
   public virtual void Start ()
   {
+  // Set here, as the engine allows no Screen call in a constructor. Covers all but the right 15%
+  // of the screen, so touches there never rotate the view. Origin is bottom-left, matching
+  // Input.mousePosition.
+  rectRotate = new Rect(0, 0, Screen.width-Screen.width*0.15f, Screen.height);
   // Frozen so physics does not turn the body against the rotation set here.
   if (GetComponent<Rigidbody>())
   GetComponent<Rigidbody>().freezeRotation = true;
