@@ -42,6 +42,7 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect10.SetActive(true);
 
 				if(zombieHits10 == 0){
+					zombieHits10 = -1;
 					// Only the Enemy10 and Enemy11 branches clear a startMoving flag.
 					startMoving10 = false;
 					wayPoint1[0].GetComponent<Animation>().Play("fallToFace");
@@ -57,10 +58,9 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(0.4f);
 					wayPoint1[0].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					// The count rises only after both 0.4 s waits. A shot that hits the same
-					// zombie within those 0.8 s still reads 0 and runs this branch again, lowering
-					// the collider by another 1.5.
-					zombieHits10++;
+					// The count is -1 through both waits, so a shot that hits the same zombie
+					// while it falls runs neither branch; it becomes 1, the crawling state, now.
+					zombieHits10 = 1;
 					BloodEffect10.SetActive(false);
 				}else if(zombieHits10 == 1){
 					// This method leaves the count at 1, so every hit after the first starts a new
@@ -75,6 +75,7 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect11.SetActive(true);
 
 				if(zombieHits11 == 0){
+					zombieHits11 = -1;
 					startMoving11 = false;
 					wayPoint1[1].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint1[1].GetComponent("BoxCollider") as BoxCollider; 
@@ -82,7 +83,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(0.4f);
 					wayPoint1[1].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits11++;
+					zombieHits11 = 1;
 					BloodEffect11.SetActive(false);
 				}else if(zombieHits11 == 1){
 					StartCoroutine(chkPower(1));
@@ -96,13 +97,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect20.SetActive(true);
 
 				if(zombieHits20 == 0){
+					zombieHits20 = -1;
 					wayPoint2[0].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint2[0].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint2[0].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits20++;
+					zombieHits20 = 1;
 					BloodEffect20.SetActive(false);
 				}else if(zombieHits20 == 1){
 					StartCoroutine(chkPower(2));
@@ -113,13 +115,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect21.SetActive(true);
 
 				if(zombieHits21 == 0){
+					zombieHits21 = -1;
 					wayPoint2[1].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint2[1].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint2[1].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits21++;
+					zombieHits21 = 1;
 					BloodEffect21.SetActive(false);
 				}else if(zombieHits21 == 1){
 					StartCoroutine(chkPower(3));
@@ -130,13 +133,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect22.SetActive(true);
 
 				if(zombieHits22 == 0){
+					zombieHits22 = -1;
 					wayPoint2[2].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint2[2].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint2[2].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits22++;
+					zombieHits22 = 1;
 					BloodEffect22.SetActive(false);
 				}else if(zombieHits22 == 1){
 					StartCoroutine(chkPower(4));
@@ -147,13 +151,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect23.SetActive(true);
 
 				if(zombieHits23 == 0){
+					zombieHits23 = -1;
 					wayPoint2[3].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint2[3].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint2[3].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits23++;
+					zombieHits23 = 1;
 					BloodEffect23.SetActive(false);
 				}else if(zombieHits23 == 1){
 					StartCoroutine(chkPower(5));
@@ -164,13 +169,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect30.SetActive(true);
 
 				if(zombieHits30 == 0){
+					zombieHits30 = -1;
 					wayPoint3[0].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint3[0].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint3[0].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits30++;
+					zombieHits30 = 1;
 					BloodEffect30.SetActive(false);
 				}else if(zombieHits30 == 1){
 					StartCoroutine(chkPower(6));
@@ -181,13 +187,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect31.SetActive(true);
 
 				if(zombieHits31 == 0){
+					zombieHits31 = -1;
 					wayPoint3[1].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint3[1].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint3[1].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits31++;
+					zombieHits31 = 1;
 					BloodEffect31.SetActive(false);
 				}else if(zombieHits31 == 1){
 					StartCoroutine(chkPower(7));
@@ -198,13 +205,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect32.SetActive(true);
 
 				if(zombieHits32 == 0){
+					zombieHits32 = -1;
 					wayPoint3[2].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint3[2].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint3[2].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits32++;
+					zombieHits32 = 1;
 					BloodEffect32.SetActive(false);
 				}else if(zombieHits32 == 1){
 					StartCoroutine(chkPower(8));
@@ -215,13 +223,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect33.SetActive(true);
 
 				if(zombieHits33 == 0){
+					zombieHits33 = -1;
 					wayPoint3[3].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint3[3].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint3[3].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits33++;
+					zombieHits33 = 1;
 					BloodEffect33.SetActive(false);
 				}else if(zombieHits33 == 1){
 					StartCoroutine(chkPower(9));
@@ -232,13 +241,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect34.SetActive(true);
 
 				if(zombieHits34 == 0){
+					zombieHits34 = -1;
 					wayPoint3[4].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint3[4].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint3[4].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits34++;
+					zombieHits34 = 1;
 					BloodEffect34.SetActive(false);
 				}else if(zombieHits34 == 1){
 					StartCoroutine(chkPower(10));
@@ -249,13 +259,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect35.SetActive(true);
 
 				if(zombieHits35 == 0){
+					zombieHits35 = -1;
 					wayPoint3[5].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint3[5].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint3[5].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits35++;
+					zombieHits35 = 1;
 					BloodEffect35.SetActive(false);
 				}else if(zombieHits35 == 1){
 					StartCoroutine(chkPower(11));
@@ -266,13 +277,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect40.SetActive(true);
 
 				if(zombieHits40 == 0){
+					zombieHits40 = -1;
 					wayPoint4[0].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint4[0].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint4[0].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits40++;
+					zombieHits40 = 1;
 					BloodEffect40.SetActive(false);
 				}else if(zombieHits40 == 1){
 					StartCoroutine(chkPower(12));
@@ -283,13 +295,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect41.SetActive(true);
 
 				if(zombieHits41 == 0){
+					zombieHits41 = -1;
 					wayPoint4[1].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint4[1].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint4[1].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits41++;
+					zombieHits41 = 1;
 					BloodEffect41.SetActive(false);
 				}else if(zombieHits41 == 1){
 					StartCoroutine(chkPower(13));
@@ -300,13 +313,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect42.SetActive(true);
 
 				if(zombieHits42 == 0){
+					zombieHits42 = -1;
 					wayPoint4[2].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint4[2].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint4[2].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits42++;
+					zombieHits42 = 1;
 					BloodEffect42.SetActive(false);
 				}else if(zombieHits42 == 1){
 					StartCoroutine(chkPower(14));
@@ -317,13 +331,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect43.SetActive(true);
 
 				if(zombieHits43 == 0){
+					zombieHits43 = -1;
 					wayPoint4[3].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint4[3].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint4[3].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits43++;
+					zombieHits43 = 1;
 					BloodEffect43.SetActive(false);
 				}else if(zombieHits43 == 1){
 					StartCoroutine(chkPower(15));
@@ -334,13 +349,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect44.SetActive(true);
 
 				if(zombieHits44 == 0){
+					zombieHits44 = -1;
 					wayPoint4[4].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint4[4].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint4[4].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits44++;
+					zombieHits44 = 1;
 					BloodEffect44.SetActive(false);
 				}else if(zombieHits44 == 1){
 					StartCoroutine(chkPower(16));
@@ -351,13 +367,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect45.SetActive(true);
 
 				if(zombieHits45 == 0){
+					zombieHits45 = -1;
 					wayPoint4[5].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint4[5].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint4[5].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits45++;
+					zombieHits45 = 1;
 					BloodEffect45.SetActive(false);
 				}else if(zombieHits45 == 1){
 					StartCoroutine(chkPower(17));
@@ -368,13 +385,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect46.SetActive(true);
 
 				if(zombieHits46 == 0){
+					zombieHits46 = -1;
 					wayPoint4[6].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint4[6].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint4[6].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits46++;
+					zombieHits46 = 1;
 					BloodEffect46.SetActive(false);
 				}else if(zombieHits46 == 1){
 					StartCoroutine(chkPower(18));
@@ -385,13 +403,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect47.SetActive(true);
 
 				if(zombieHits47 == 0){
+					zombieHits47 = -1;
 					wayPoint4[7].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint4[7].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint4[7].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits47++;
+					zombieHits47 = 1;
 					BloodEffect47.SetActive(false);
 				}else if(zombieHits47 == 1){
 					StartCoroutine(chkPower(19));
@@ -402,13 +421,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect50.SetActive(true);
 
 				if(zombieHits50 == 0){
+					zombieHits50 = -1;
 					wayPoint5[0].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint5[0].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint5[0].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits50++;
+					zombieHits50 = 1;
 					BloodEffect50.SetActive(false);
 				}else if(zombieHits50 == 1){
 					StartCoroutine(chkPower(20));
@@ -419,13 +439,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect51.SetActive(true);
 
 				if(zombieHits51 == 0){
+					zombieHits51 = -1;
 					wayPoint5[1].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint5[1].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint5[1].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits51++;
+					zombieHits51 = 1;
 					BloodEffect51.SetActive(false);
 				}else if(zombieHits51 == 1){
 					StartCoroutine(chkPower(21));
@@ -436,13 +457,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect52.SetActive(true);
 
 				if(zombieHits52 == 0){
+					zombieHits52 = -1;
 					wayPoint5[2].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint5[2].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint5[2].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits52++;
+					zombieHits52 = 1;
 					BloodEffect52.SetActive(false);
 				}else if(zombieHits52 == 1){
 					StartCoroutine(chkPower(22));
@@ -453,13 +475,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect53.SetActive(true);
 
 				if(zombieHits53 == 0){
+					zombieHits53 = -1;
 					wayPoint5[3].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint5[3].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint5[3].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits53++;
+					zombieHits53 = 1;
 					BloodEffect53.SetActive(false);
 				}else if(zombieHits53 == 1){
 					StartCoroutine(chkPower(23));
@@ -470,13 +493,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect54.SetActive(true);
 
 				if(zombieHits54 == 0){
+					zombieHits54 = -1;
 					wayPoint5[4].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint5[4].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint5[4].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits54++;
+					zombieHits54 = 1;
 					BloodEffect54.SetActive(false);
 				}else if(zombieHits54 == 1){
 					StartCoroutine(chkPower(24));
@@ -487,13 +511,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect55.SetActive(true);
 
 				if(zombieHits55 == 0){
+					zombieHits55 = -1;
 					wayPoint5[5].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint5[5].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint5[5].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits55++;
+					zombieHits55 = 1;
 					BloodEffect55.SetActive(false);
 				}else if(zombieHits55 == 1){
 					StartCoroutine(chkPower(25));
@@ -504,13 +529,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect56.SetActive(true);
 
 				if(zombieHits56 == 0){
+					zombieHits56 = -1;
 					wayPoint5[6].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint5[6].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint5[6].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits56++;
+					zombieHits56 = 1;
 					BloodEffect56.SetActive(false);
 				}else if(zombieHits56 == 1){
 					StartCoroutine(chkPower(26));
@@ -521,13 +547,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect57.SetActive(true);
 
 				if(zombieHits57 == 0){
+					zombieHits57 = -1;
 					wayPoint5[7].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint5[7].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint5[7].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits57++;
+					zombieHits57 = 1;
 					BloodEffect57.SetActive(false);
 				}else if(zombieHits57 == 1){
 					StartCoroutine(chkPower(27));
@@ -538,13 +565,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect58.SetActive(true);
 
 				if(zombieHits58 == 0){
+					zombieHits58 = -1;
 					wayPoint5[8].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint5[8].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint5[8].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits58++;
+					zombieHits58 = 1;
 					BloodEffect58.SetActive(false);
 				}else if(zombieHits58 == 1){
 					StartCoroutine(chkPower(28));
@@ -555,13 +583,14 @@ public partial class GamePlay : MonoBehaviour {
 				BloodEffect59.SetActive(true);
 
 				if(zombieHits59 == 0){
+					zombieHits59 = -1;
 					wayPoint5[9].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint5[9].GetComponent("BoxCollider") as BoxCollider; 
 					boxCollider.center = (boxCollider.center + new Vector3(0,-1.5f,0));
 					yield return new WaitForSeconds(0.4f);
 					wayPoint5[9].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(0.4f);
-					zombieHits59++;
+					zombieHits59 = 1;
 					BloodEffect59.SetActive(false);
 				}else if(zombieHits59 == 1){
 					StartCoroutine(chkPower(29));

@@ -4,7 +4,7 @@ using System.Collections;
 public partial class GamePlay : MonoBehaviour {
 
 	/// <summary>
-	/// Per-zombie hit state: 0 means not yet downed, 1 means fallen and crawling. This file never
+	/// Per-zombie hit state: 0 means not yet downed, -1 falling, 1 fallen and crawling. This file never
 	/// raises a counter past 1, so every later hit on a downed zombie runs chkPower again. The two
 	/// digits after zombieHits match the EnemyNN tag and the BloodEffectNN object.
 	/// </summary>
@@ -81,10 +81,10 @@ public partial class GamePlay : MonoBehaviour {
 				// The blood effect is switched off only at the end of the first-hit branch. On
 				// later hits it is turned on and stays on as far as this method goes.
 				BloodEffect10.SetActive(true);
-				// The counter rises only after both 0.4 s waits, about 0.8 s after the hit. A
-				// click on the same zombie inside that window still reads 0 and replays the fall,
-				// and its collider center is lowered a further 1.5.
+				// The counter is -1 from the hit until both 0.4 s waits end, about 0.8 s, so a
+				// click on the same zombie inside that window runs neither branch; then it is 1.
 				if(zombieHits10 == 0){
+					zombieHits10 = -1;
 					
 					// Only the first group, Enemy10 and Enemy11, clears a startMoving flag here.
 					// The other groups change animation and collider only.
@@ -107,7 +107,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint1[0].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits10 = zombieHits10 +1;
+					zombieHits10 = 1;
 					BloodEffect10.SetActive(false);
 				}else if(zombieHits10 ==1){
 					// chkPower takes a running index from 0 to 29 in tag order: group sizes are 2,
@@ -122,6 +122,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect11.SetActive(true);
 				if(zombieHits11 == 0){
+					zombieHits11 = -1;
 					
 					startMoving11= false;
 					wayPoint1[1].GetComponent<Animation>().Play("fallToFace");
@@ -130,7 +131,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint1[1].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits11 = zombieHits11 +1;
+					zombieHits11 = 1;
 					BloodEffect11.SetActive(false);
 				}else if(zombieHits11 ==1){
 					StartCoroutine(chkPower(1));
@@ -144,6 +145,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect20.SetActive(true);
 				if(zombieHits20 == 0){
+					zombieHits20 = -1;
 					
 					wayPoint2[0].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint2[0].GetComponent("BoxCollider") as BoxCollider;
@@ -151,7 +153,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint2[0].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits20 = zombieHits20 +1;
+					zombieHits20 = 1;
 					BloodEffect20.SetActive(false);
 				}else if(zombieHits20 ==1){
 					StartCoroutine(chkPower(2));
@@ -162,6 +164,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect21.SetActive(true);
 				if(zombieHits21 == 0){
+					zombieHits21 = -1;
 					
 					wayPoint2[1].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint2[1].GetComponent("BoxCollider") as BoxCollider;
@@ -169,7 +172,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint2[1].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits21 = zombieHits21 +1;
+					zombieHits21 = 1;
 					BloodEffect21.SetActive(false);
 				}else if(zombieHits21 ==1){
 					StartCoroutine(chkPower(3));
@@ -180,6 +183,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect22.SetActive(true);
 				if(zombieHits22 == 0){
+					zombieHits22 = -1;
 					
 					wayPoint2[2].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint2[2].GetComponent("BoxCollider") as BoxCollider;
@@ -187,7 +191,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(0.4f);
 					wayPoint2[2].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits22 = zombieHits22 +1;
+					zombieHits22 = 1;
 					BloodEffect22.SetActive(false);
 				}else if(zombieHits22 ==1){
 					StartCoroutine(chkPower(4));
@@ -198,6 +202,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect23.SetActive(true);
 				if(zombieHits23 == 0){
+					zombieHits23 = -1;
 					
 					wayPoint2[3].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint2[3].GetComponent("BoxCollider") as BoxCollider;
@@ -205,7 +210,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint2[3].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits23 = zombieHits23 +1;
+					zombieHits23 = 1;
 					BloodEffect23.SetActive(false);
 				}else if(zombieHits23 ==1){
 					StartCoroutine(chkPower(5));
@@ -215,6 +220,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect30.SetActive(true);
 				if(zombieHits30 == 0){
+					zombieHits30 = -1;
 					
 					wayPoint3[0].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint3[0].GetComponent("BoxCollider") as BoxCollider;
@@ -222,7 +228,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint3[0].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits30 = zombieHits30 +1;
+					zombieHits30 = 1;
 					BloodEffect30.SetActive(false);
 				}else if(zombieHits30 ==1){
 					StartCoroutine(chkPower(6));
@@ -233,6 +239,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect31.SetActive(true);
 				if(zombieHits31 == 0){
+					zombieHits31 = -1;
 					
 					wayPoint3[1].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint3[1].GetComponent("BoxCollider") as BoxCollider;
@@ -240,7 +247,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint3[1].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits31 = zombieHits31 +1;
+					zombieHits31 = 1;
 					BloodEffect31.SetActive(false);
 				}else if(zombieHits31 ==1){
 					StartCoroutine(chkPower(7));
@@ -251,6 +258,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect32.SetActive(true);
 				if(zombieHits32 == 0){
+					zombieHits32 = -1;
 					
 					wayPoint3[2].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint3[2].GetComponent("BoxCollider") as BoxCollider;
@@ -258,7 +266,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint3[2].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits32 = zombieHits32 +1;
+					zombieHits32 = 1;
 					BloodEffect32.SetActive(false);
 				}else if(zombieHits32 ==1){
 					StartCoroutine(chkPower(8));
@@ -269,6 +277,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect33.SetActive(true);
 				if(zombieHits33 == 0){
+					zombieHits33 = -1;
 					
 					wayPoint3[3].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint3[3].GetComponent("BoxCollider") as BoxCollider;
@@ -276,7 +285,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint3[3].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits33 = zombieHits33 +1;
+					zombieHits33 = 1;
 					BloodEffect33.SetActive(false);
 				}else if(zombieHits33 ==1){
 					StartCoroutine(chkPower(9));
@@ -287,6 +296,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect34.SetActive(true);
 				if(zombieHits34 == 0){
+					zombieHits34 = -1;
 					
 					wayPoint3[4].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint3[4].GetComponent("BoxCollider") as BoxCollider;
@@ -294,7 +304,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint3[4].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits34 = zombieHits34 +1;
+					zombieHits34 = 1;
 					BloodEffect34.SetActive(false);
 				}else if(zombieHits34 ==1){
 					StartCoroutine(chkPower(10));
@@ -305,6 +315,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect35.SetActive(true);
 				if(zombieHits35 == 0){
+					zombieHits35 = -1;
 					
 					wayPoint3[5].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint3[5].GetComponent("BoxCollider") as BoxCollider;
@@ -312,7 +323,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint3[5].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits35 = zombieHits35 +1;
+					zombieHits35 = 1;
 					BloodEffect35.SetActive(false);
 				}else if(zombieHits35 ==1){
 					StartCoroutine(chkPower(11));
@@ -322,6 +333,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect40.SetActive(true);
 				if(zombieHits40 == 0){
+					zombieHits40 = -1;
 					
 					wayPoint4[0].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint4[0].GetComponent("BoxCollider") as BoxCollider;
@@ -329,7 +341,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint4[0].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits40 = zombieHits40 +1;
+					zombieHits40 = 1;
 					BloodEffect40.SetActive(false);
 				}else if(zombieHits40 ==1){
 					StartCoroutine(chkPower(12));
@@ -340,6 +352,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect41.SetActive(true);
 				if(zombieHits41 == 0){
+					zombieHits41 = -1;
 					
 					wayPoint4[1].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint4[1].GetComponent("BoxCollider") as BoxCollider;
@@ -347,7 +360,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint4[1].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits41 = zombieHits41 +1;
+					zombieHits41 = 1;
 					BloodEffect41.SetActive(false);
 				}else if(zombieHits41 ==1){
 					StartCoroutine(chkPower(13));
@@ -358,6 +371,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect42.SetActive(true);
 				if(zombieHits42 == 0){
+					zombieHits42 = -1;
 					
 					wayPoint4[2].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint4[2].GetComponent("BoxCollider") as BoxCollider;
@@ -365,7 +379,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint4[2].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits42 = zombieHits42 +1;
+					zombieHits42 = 1;
 					BloodEffect42.SetActive(false);
 				}else if(zombieHits42 ==1){
 					StartCoroutine(chkPower(14));
@@ -376,6 +390,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect43.SetActive(true);
 				if(zombieHits43 == 0){
+					zombieHits43 = -1;
 					
 					wayPoint4[3].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint4[3].GetComponent("BoxCollider") as BoxCollider;
@@ -383,7 +398,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint4[3].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits43 = zombieHits43 +1;
+					zombieHits43 = 1;
 					BloodEffect43.SetActive(false);
 				}else if(zombieHits43 ==1){
 					StartCoroutine(chkPower(15));
@@ -394,6 +409,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect44.SetActive(true);
 				if(zombieHits44 == 0){
+					zombieHits44 = -1;
 					
 					wayPoint4[4].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint4[4].GetComponent("BoxCollider") as BoxCollider;
@@ -401,7 +417,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint4[4].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits44 = zombieHits44 +1;
+					zombieHits44 = 1;
 					BloodEffect44.SetActive(false);
 				}else if(zombieHits44 ==1){
 					StartCoroutine(chkPower(16));
@@ -412,6 +428,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect45.SetActive(true);
 				if(zombieHits45 == 0){
+					zombieHits45 = -1;
 					
 					wayPoint4[5].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint4[5].GetComponent("BoxCollider") as BoxCollider;
@@ -419,7 +436,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint4[5].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits45 = zombieHits45 +1;
+					zombieHits45 = 1;
 					BloodEffect45.SetActive(false);
 				}else if(zombieHits45 ==1){
 					StartCoroutine(chkPower(17));
@@ -429,6 +446,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect46.SetActive(true);
 				if(zombieHits46 == 0){
+					zombieHits46 = -1;
 					
 					wayPoint4[6].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint4[6].GetComponent("BoxCollider") as BoxCollider;
@@ -436,7 +454,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint4[6].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits46 = zombieHits46 +1;
+					zombieHits46 = 1;
 					BloodEffect46.SetActive(false);
 				}else if(zombieHits46 ==1){
 					StartCoroutine(chkPower(18));
@@ -447,6 +465,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect47.SetActive(true);
 				if(zombieHits47 == 0){
+					zombieHits47 = -1;
 					
 					wayPoint4[7].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint4[7].GetComponent("BoxCollider") as BoxCollider;
@@ -454,7 +473,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint4[7].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits47 = zombieHits47 +1;
+					zombieHits47 = 1;
 					BloodEffect47.SetActive(false);
 				}else if(zombieHits47 ==1){
 					StartCoroutine(chkPower(19));
@@ -465,6 +484,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect50.SetActive(true);
 				if(zombieHits50 == 0){
+					zombieHits50 = -1;
 					
 					wayPoint5[0].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint5[0].GetComponent("BoxCollider") as BoxCollider;
@@ -472,7 +492,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint5[0].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits50 = zombieHits50 +1;
+					zombieHits50 = 1;
 					BloodEffect50.SetActive(false);
 				}else if(zombieHits50 ==1){
 					StartCoroutine(chkPower(20));
@@ -483,6 +503,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect51.SetActive(true);
 				if(zombieHits51 == 0){
+					zombieHits51 = -1;
 					
 					wayPoint5[1].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint5[1].GetComponent("BoxCollider") as BoxCollider;
@@ -490,7 +511,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint5[1].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits51 = zombieHits51 +1;
+					zombieHits51 = 1;
 					BloodEffect51.SetActive(false);
 				}else if(zombieHits51 ==1){
 					StartCoroutine(chkPower(21));
@@ -501,6 +522,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect52.SetActive(true);
 				if(zombieHits52== 0){
+					zombieHits52 = -1;
 					
 					wayPoint5[2].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint5[2].GetComponent("BoxCollider") as BoxCollider;
@@ -508,7 +530,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint5[2].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits52 = zombieHits52 +1;
+					zombieHits52 = 1;
 					BloodEffect52.SetActive(false);
 				}else if(zombieHits52 ==1){
 					StartCoroutine(chkPower(22));
@@ -518,6 +540,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect53.SetActive(true);
 				if(zombieHits53 == 0){
+					zombieHits53 = -1;
 					
 					wayPoint5[3].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint5[3].GetComponent("BoxCollider") as BoxCollider;
@@ -525,7 +548,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint5[3].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits53 = zombieHits53 +1;
+					zombieHits53 = 1;
 					BloodEffect53.SetActive(false);
 				}else if(zombieHits53 ==1){
 					StartCoroutine(chkPower(23));
@@ -536,6 +559,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect54.SetActive(true);
 				if(zombieHits54 == 0){
+					zombieHits54 = -1;
 					
 					wayPoint5[4].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint5[4].GetComponent("BoxCollider") as BoxCollider;
@@ -543,7 +567,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint5[4].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits54 = zombieHits54 +1;
+					zombieHits54 = 1;
 					BloodEffect54.SetActive(false);
 				}else if(zombieHits54 ==1){
 					StartCoroutine(chkPower(24));
@@ -554,6 +578,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect55.SetActive(true);
 				if(zombieHits55 == 0){
+					zombieHits55 = -1;
 					
 					wayPoint5[5].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint5[5].GetComponent("BoxCollider") as BoxCollider;
@@ -561,7 +586,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint5[5].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits55 = zombieHits55 +1;
+					zombieHits55 = 1;
 					BloodEffect55.SetActive(false);
 				}else if(zombieHits55 ==1){
 					StartCoroutine(chkPower(25));
@@ -571,6 +596,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect56.SetActive(true);
 				if(zombieHits56 == 0){
+					zombieHits56 = -1;
 					
 					wayPoint5[6].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint5[6].GetComponent("BoxCollider") as BoxCollider;
@@ -578,7 +604,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint5[6].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits56 = zombieHits56 +1;
+					zombieHits56 = 1;
 					BloodEffect56.SetActive(false);
 				}else if(zombieHits56 ==1){
 					StartCoroutine(chkPower(26));
@@ -588,6 +614,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect57.SetActive(true);
 				if(zombieHits57 == 0){
+					zombieHits57 = -1;
 					
 					wayPoint5[7].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint5[7].GetComponent("BoxCollider") as BoxCollider;
@@ -595,7 +622,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint5[7].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits57 = zombieHits57 +1;
+					zombieHits57 = 1;
 					BloodEffect57.SetActive(false);
 				}else if(zombieHits57 ==1){
 					StartCoroutine(chkPower(27));
@@ -605,6 +632,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect58.SetActive(true);
 				if(zombieHits58 == 0){
+					zombieHits58 = -1;
 					
 					wayPoint5[8].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint5[8].GetComponent("BoxCollider") as BoxCollider;
@@ -612,7 +640,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint5[8].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits58 = zombieHits58 +1;
+					zombieHits58 = 1;
 					BloodEffect58.SetActive(false);
 				}else if(zombieHits58 ==1){
 					StartCoroutine(chkPower(28));
@@ -622,6 +650,7 @@ public partial class GamePlay : MonoBehaviour {
 				
 				BloodEffect59.SetActive(true);
 				if(zombieHits59 == 0){
+					zombieHits59 = -1;
 					
 					wayPoint5[9].GetComponent<Animation>().Play("fallToFace");
 					boxCollider = wayPoint5[9].GetComponent("BoxCollider") as BoxCollider;
@@ -629,7 +658,7 @@ public partial class GamePlay : MonoBehaviour {
 					yield return new WaitForSeconds(.4f);
 					wayPoint5[9].GetComponent<Animation>().Play("beginToCrawl");
 					yield return new WaitForSeconds(.4f);
-					zombieHits59 = zombieHits59 +1;
+					zombieHits59 = 1;
 					BloodEffect59.SetActive(false);
 				}else if(zombieHits59 ==1){
 					StartCoroutine(chkPower(29));
