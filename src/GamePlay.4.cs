@@ -17,8 +17,12 @@ public partial class GamePlay : MonoBehaviour {
 		// Viewport coordinates run from 0 to 1. An x of 0.48 aims 2% of the screen width left of
 		// the exact centre, and a y of 0.5 is the vertical middle.
 		Ray ray = Camera.main.ViewportPointToRay( new Vector3( 0.48f, 0.5f, 0 ) );
+		// Each run keeps its own hit, which another shot during its waits cannot replace.
+		RaycastHit hit;
 		// Colliders farther than 20 world units are not hit. On a miss, only the sound plays.
 		if (Physics.Raycast(ray, out hit, 20)) {
+			// chkPower reads the field. It starts below before any wait, so it gets this shot.
+			this.hit = hit;
 			// The line shows for one frame in the editor's Scene view only and plays no part in
 			// the hit test.
 			Debug.DrawLine(transform.position, transform.position + new Vector3(0, 0, transform.position.z + 5), Color.red);
@@ -32,9 +36,6 @@ public partial class GamePlay : MonoBehaviour {
 				position.y = position.y + 0.01f;
 				character.transform.position = position;
 			}
-			// `hit` is a field, and this test and every later one read it again, also after the
-			// waits inside a block. Another run of this method during those waits can replace it,
-			// so a later tag test may match that other shot's target.
 			if (hit.collider.tag == "Enemy10") {
 
 				// This is switched on for every hit, but this method switches it off only at the
@@ -69,7 +70,7 @@ public partial class GamePlay : MonoBehaviour {
 				}
 			}
 			// Each tag test is a separate if. A collider has one tag, so only one block runs per
-			// hit, unless `hit` changed during a wait.
+			// hit.
 			if (hit.collider.tag == "Enemy11") {
 
 				BloodEffect11.SetActive(true);

@@ -52,13 +52,16 @@ public partial class GamePlay : MonoBehaviour {
 		
 		// Viewport x of .48 aims slightly left of the screen center; y .5 is the vertical middle.
 		Ray ray = Camera.main.ViewportPointToRay(new Vector3(.48f,.5f,0));
+		// Each run keeps its own hit, which another click during its waits cannot replace.
+		RaycastHit hit;
 
 
 
-		// Only colliders within 20 units count as hits; anything farther is treated as a miss. The
-		// raycast result is written into the shared hit field.
+		// Only colliders within 20 units count as hits; anything farther is treated as a miss.
 		if(Physics.Raycast(ray,out hit,20f))
 		{
+			// chkPower reads the field. It starts below before any wait, so it gets this click.
+			this.hit = hit;
 
 			// Drawn only in the editor Scene view for one frame. It has no effect in a build.
 			Debug.DrawLine(transform.position, transform.position + new Vector3(0,0,transform.position.z+5),Color.red);

@@ -150,6 +150,42 @@ public class GameSceneTests
     Assert.True(Play.Said("handGun plays TTReload") && Play.Said("sound reloadSound"));
   }
 
+  // Fires once the second is half gone, then again as soon as the cooldown (the next whole
+  // second) ends, so the second shot comes within the first one's 0.8 s fall.
+  static void FireTwiceWithinAFall(Action aimAgain)
+  {
+    while (Time.time % 1 < 0.5f) Host.Frame();
+    Play.Click("texFire");
+    aimAgain();
+    float second = MathF.Floor(Time.time) + 1;
+    while (Time.time <= second) Host.Frame();
+    Play.Click("texFire");
+  }
+
+  [Fact]
+  public void HandgunShotsDuringAFallNeitherFellItAgainNorReplayTheBranchOfAnotherZombie()
+  {
+    Start();
+    Host.Run(1.1f);
+    GameObject first = game.wayPoint1[0], second = game.wayPoint1[1];
+    Aim(second, 1);
+    FireTwiceWithinAFall(() => Aim(second, 0.3f));
+    Host.Run(1);
+    Assert.Equal(1, Count("Enemy11 plays fallToFace"));
+    Assert.Equal(-0.5f, second.GetComponent<BoxCollider>().center.y, 3);
+    Assert.Equal(1, game.zombieHits11);
+    Assert.Equal(1, game.enemyPower[1]);
+
+    // The crawler is killed while the other zombie falls: its branch runs for that shot alone.
+    Aim(first, 1);
+    FireTwiceWithinAFall(() => Aim(second, 0.3f));
+    Assert.False(second);
+    Host.Run(1);
+    Assert.Equal(1, game.zombieHits10);
+    Assert.Equal(0, game.enemyPower[1]);
+    Assert.Equal(1, GamePlay.score);
+  }
+
   [Fact]
   public void SniperScopeShakesTheViewKillsWithBloodAndSwitchesBack()
   {
