@@ -171,9 +171,9 @@ public class Menu : MonoBehaviour
   {
     GUI.skin = guiSkin;
 
-    // The menu and its buttons are drawn only while neither the quit dialog nor the help image is
-    // up.
-    if(!istexQuit && !istexHelpBG)
+    // The menu and its buttons are drawn only while neither the quit dialog, the help image nor the
+    // loading screen is up.
+    if(!istexQuit && !istexHelpBG && !showLoadingScreen)
     {
       GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), texMenuBG);
       // customStyles[1] is used for labels and customStyles[0] for buttons, so the skin needs at
@@ -211,7 +211,7 @@ public class Menu : MonoBehaviour
       }
     }
 
-    if(istexQuit && !istexHelpBG)
+    if(istexQuit && !istexHelpBG && !showLoadingScreen)
     {
       GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), texQuit);
       if(GUI.Button(new Rect(Screen.width*0.25f, Screen.height*0.45f, Screen.width*0.25f, Screen.height*0.15f), texNo, guiSkin.customStyles[0]))
@@ -222,7 +222,8 @@ public class Menu : MonoBehaviour
         Application.Quit();
     }
 
-    // Drawn after the menu in the same pass, so the loading screen appears on top of it.
+    // Neither the menu nor the quit dialog is drawn under the loading screen, so no hidden button
+    // answers while the game loads.
     if(showLoadingScreen)
     {
       GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), texLoading);

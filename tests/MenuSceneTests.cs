@@ -45,7 +45,12 @@ public class MenuSceneTests
     Assert.True(Play.Said("activity indicator off"));
     Assert.Equal("loadingSplash", Play.Shown("loadingSplash")?.name);
     float filled = Play.Shown("progressBarFull").rect.width;
-    Host.Run(2.8f);
+    // Under the loading screen, neither a menu button nor the quit dialog answers.
+    Host.Click(300, 320);
+    Host.Key(KeyCode.Escape);
+    Assert.False(Play.Said("share"));
+    Assert.Null(Play.Shown("texQuit"));
+    Host.Run(2.7f);
     Assert.Equal(0, PlayerPrefs.GetInt("ShowAdmob"));
     Assert.True(Play.Shown("progressBarFull").rect.width > filled);
     Host.Run(0.2f);
