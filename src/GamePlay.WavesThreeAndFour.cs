@@ -38,11 +38,11 @@ public partial class GamePlay : MonoBehaviour
                     wayPoint3[0].GetComponent<Animation>().Play("standUp");
                     // boxCollider is a shared field that each slot overwrites before using it, so
                     // it only ever holds the collider of the zombie currently standing up.
-                    boxCollider = (object)wayPoint3[0].GetComponent("BoxCollider") as BoxCollider;
+                    boxCollider = wayPoint3[0].GetComponent("BoxCollider") as BoxCollider;
                     // Raises the collider centre by 0.03 on Y to follow the standing pose. Behind
                     // the stopCrawl30 gate this shift happens once per zombie. For example, a
                     // centre at y 0.10 becomes 0.13.
-                    boxCollider.center = (boxCollider.center + new Vector3(0, (float)0.03, 0));
+                    boxCollider.center = (boxCollider.center + new Vector3(0, 0.03f, 0));
                     // This yield suspends the whole pass for one second. Zombies in later slots
                     // and the spawn-flag checks at the end wait too. Later slots are therefore
                     // handled a second late for every zombie that stands up in this pass.
@@ -92,8 +92,8 @@ public partial class GamePlay : MonoBehaviour
                 if ((zombieHits31 == 1) && !(stopCrawl31))
                 {
                     wayPoint3[1].GetComponent<Animation>().Play("standUp");
-                    boxCollider = (object)wayPoint3[1].GetComponent("BoxCollider") as BoxCollider;
-                    boxCollider.center = (boxCollider.center + new Vector3(0, (float)0.03, 0));
+                    boxCollider = wayPoint3[1].GetComponent("BoxCollider") as BoxCollider;
+                    boxCollider.center = (boxCollider.center + new Vector3(0, 0.03f, 0));
                     yield return new WaitForSeconds(1);
                     stopCrawl31 = true;
                 }
@@ -127,8 +127,8 @@ public partial class GamePlay : MonoBehaviour
                 if ((zombieHits32 == 1) && !(stopCrawl32))
                 {
                     wayPoint3[2].GetComponent<Animation>().Play("standUp");
-                    boxCollider = (object)wayPoint3[2].GetComponent("BoxCollider") as BoxCollider;
-                    boxCollider.center = (boxCollider.center + new Vector3(0, (float)0.03, 0));
+                    boxCollider = wayPoint3[2].GetComponent("BoxCollider") as BoxCollider;
+                    boxCollider.center = (boxCollider.center + new Vector3(0, 0.03f, 0));
                     yield return new WaitForSeconds(1);
                     stopCrawl32 = true;
                 }
@@ -162,8 +162,8 @@ public partial class GamePlay : MonoBehaviour
                 if ((zombieHits33 == 1) && !(stopCrawl33))
                 {
                     wayPoint3[3].GetComponent<Animation>().Play("standUp");
-                    boxCollider = (object)wayPoint3[3].GetComponent("BoxCollider") as BoxCollider;
-                    boxCollider.center = (boxCollider.center + new Vector3(0, (float)0.03, 0));
+                    boxCollider = wayPoint3[3].GetComponent("BoxCollider") as BoxCollider;
+                    boxCollider.center = (boxCollider.center + new Vector3(0, 0.03f, 0));
                     yield return new WaitForSeconds(1);
                     stopCrawl33 = true;
                 }
@@ -197,8 +197,8 @@ public partial class GamePlay : MonoBehaviour
                 if ((zombieHits34 == 1) && !(stopCrawl34))
                 {
                     wayPoint3[4].GetComponent<Animation>().Play("standUp");
-                    boxCollider = (object)wayPoint3[4].GetComponent("BoxCollider") as BoxCollider;
-                    boxCollider.center = (boxCollider.center + new Vector3(0, (float)0.03, 0));
+                    boxCollider = wayPoint3[4].GetComponent("BoxCollider") as BoxCollider;
+                    boxCollider.center = (boxCollider.center + new Vector3(0, 0.03f, 0));
                     yield return new WaitForSeconds(1);
                     stopCrawl34 = true;
                 }
@@ -232,8 +232,8 @@ public partial class GamePlay : MonoBehaviour
                 if ((zombieHits35 == 1) && !(stopCrawl35))
                 {
                     wayPoint3[5].GetComponent<Animation>().Play("standUp");
-                    boxCollider = (object)wayPoint3[5].GetComponent("BoxCollider") as BoxCollider;
-                    boxCollider.center = (boxCollider.center + new Vector3(0, (float)0.03, 0));
+                    boxCollider = wayPoint3[5].GetComponent("BoxCollider") as BoxCollider;
+                    boxCollider.center = (boxCollider.center + new Vector3(0, 0.03f, 0));
                     yield return new WaitForSeconds(1);
                     stopCrawl35 = true;
                 }
@@ -331,8 +331,8 @@ public partial class GamePlay : MonoBehaviour
                     wayPoint4[0].GetComponent<Animation>().Play("standUp");
                     // boxCollider is reused across slots and points at this zombie's collider only
                     // until the next stand-up replaces it.
-                    boxCollider = (object)wayPoint4[0].GetComponent("BoxCollider") as BoxCollider;
-                    boxCollider.center = (boxCollider.center + new Vector3(0, (float)0.03, 0));
+                    boxCollider = wayPoint4[0].GetComponent("BoxCollider") as BoxCollider;
+                    boxCollider.center = (boxCollider.center + new Vector3(0, 0.03f, 0));
                     // Suspends the rest of the pass, including later slots and the spawn-flag
                     // checks, for one second.
                     yield return new WaitForSeconds(1);
@@ -371,8 +371,8 @@ public partial class GamePlay : MonoBehaviour
                 if ((zombieHits41 == 1) && !(stopCrawl41))
                 {
                     wayPoint4[1].GetComponent<Animation>().Play("standUp");
-                    boxCollider = (object)wayPoint4[1].GetComponent("BoxCollider") as BoxCollider;
-                    boxCollider.center = (boxCollider.center + new Vector3(0, (float)0.03, 0));
+                    boxCollider = wayPoint4[1].GetComponent("BoxCollider") as BoxCollider;
+                    boxCollider.center = (boxCollider.center + new Vector3(0, 0.03f, 0));
                     yield return new WaitForSeconds(1);
                     stopCrawl41 = true;
                 }
@@ -406,8 +406,8 @@ public partial class GamePlay : MonoBehaviour
                 if ((zombieHits42 == 1) && !(stopCrawl42))
                 {
                     wayPoint4[2].GetComponent<Animation>().Play("standUp");
-                    boxCollider = (object)wayPoint4[2].GetComponent("BoxCollider") as BoxCollider;
-                    boxCollider.center = (boxCollider.center + new Vector3(0, (float)0.03, 0));
+                    boxCollider = wayPoint4[2].GetComponent("BoxCollider") as BoxCollider;
+                    boxCollider.center = (boxCollider.center + new Vector3(0, 0.03f, 0));
                     yield return new WaitForSeconds(1);
                     stopCrawl42 = true;
                 }
@@ -441,8 +441,8 @@ public partial class GamePlay : MonoBehaviour
                 if ((zombieHits43 == 1) && !(stopCrawl43))
                 {
                     wayPoint4[3].GetComponent<Animation>().Play("standUp");
-                    boxCollider = (object)wayPoint4[3].GetComponent("BoxCollider") as BoxCollider;
-                    boxCollider.center = (boxCollider.center + new Vector3(0, (float)0.03, 0));
+                    boxCollider = wayPoint4[3].GetComponent("BoxCollider") as BoxCollider;
+                    boxCollider.center = (boxCollider.center + new Vector3(0, 0.03f, 0));
                     yield return new WaitForSeconds(1);
                     stopCrawl43 = true;
                 }
@@ -476,8 +476,8 @@ public partial class GamePlay : MonoBehaviour
                 if ((zombieHits44 == 1) && !(stopCrawl44))
                 {
                     wayPoint4[4].GetComponent<Animation>().Play("standUp");
-                    boxCollider = (object)wayPoint4[4].GetComponent("BoxCollider") as BoxCollider;
-                    boxCollider.center = (boxCollider.center + new Vector3(0, (float)0.03, 0));
+                    boxCollider = wayPoint4[4].GetComponent("BoxCollider") as BoxCollider;
+                    boxCollider.center = (boxCollider.center + new Vector3(0, 0.03f, 0));
                     yield return new WaitForSeconds(1);
                     stopCrawl44 = true;
                 }
@@ -511,8 +511,8 @@ public partial class GamePlay : MonoBehaviour
                 if ((zombieHits45 == 1) && !(stopCrawl45))
                 {
                     wayPoint4[5].GetComponent<Animation>().Play("standUp");
-                    boxCollider = (object)wayPoint4[5].GetComponent("BoxCollider") as BoxCollider;
-                    boxCollider.center = (boxCollider.center + new Vector3(0, (float)0.03, 0));
+                    boxCollider = wayPoint4[5].GetComponent("BoxCollider") as BoxCollider;
+                    boxCollider.center = (boxCollider.center + new Vector3(0, 0.03f, 0));
                     yield return new WaitForSeconds(1);
                     stopCrawl45 = true;
                 }
@@ -546,8 +546,8 @@ public partial class GamePlay : MonoBehaviour
                 if ((zombieHits46 == 1) && !(stopCrawl46))
                 {
                     wayPoint4[6].GetComponent<Animation>().Play("standUp");
-                    boxCollider = (object)wayPoint4[6].GetComponent("BoxCollider") as BoxCollider;
-                    boxCollider.center = (boxCollider.center + new Vector3(0, (float)0.03, 0));
+                    boxCollider = wayPoint4[6].GetComponent("BoxCollider") as BoxCollider;
+                    boxCollider.center = (boxCollider.center + new Vector3(0, 0.03f, 0));
                     yield return new WaitForSeconds(1);
                     stopCrawl46 = true;
                 }
@@ -581,8 +581,8 @@ public partial class GamePlay : MonoBehaviour
                 if ((zombieHits47 == 1) && !(stopCrawl47))
                 {
                     wayPoint4[7].GetComponent<Animation>().Play("standUp");
-                    boxCollider = (object)wayPoint4[7].GetComponent("BoxCollider") as BoxCollider;
-                    boxCollider.center = (boxCollider.center + new Vector3(0, (float)0.03, 0));
+                    boxCollider = wayPoint4[7].GetComponent("BoxCollider") as BoxCollider;
+                    boxCollider.center = (boxCollider.center + new Vector3(0, 0.03f, 0));
                     yield return new WaitForSeconds(1);
                     stopCrawl47 = true;
                 }
