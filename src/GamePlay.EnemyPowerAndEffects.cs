@@ -27,18 +27,18 @@ public partial class GamePlay : MonoBehaviour {
 								AudioSource.PlayClipAtPoint(zombie_male_die, base.transform.position);
 								// The corpse takes the x and z of the hit point at a fixed height
 								// of -1. Its yaw varies per enemy index.
-								insenemyDie = (GameObject)Instantiate(enemyDie[0], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 0, 0));
+								insenemyDie = Instantiate(enemyDie[0], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 0, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 1)) ) {
 								AudioSource.PlayClipAtPoint(zombie_female_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[1], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 0, 0));
+								insenemyDie = Instantiate(enemyDie[1], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 0, 0));
 							}
 						}
 						// Every index in this branch sets insenemyDie above, so the corpse removed
 						// here is the one just spawned. It stays in the scene for 4 seconds.
-						UnityEngine.Object.Destroy(insenemyDie as UnityEngine.Object, 4);
+						UnityEngine.Object.Destroy(insenemyDie, 4);
 					}
 				}
 				 {
@@ -49,7 +49,7 @@ public partial class GamePlay : MonoBehaviour {
 						timeCheckForGenRand = false;
 						drawBlood = false;
 						 {
-							yield return (object) new WaitForSeconds(2);
+							yield return new WaitForSeconds(2);
 						}
 						isWPClear1 = true;
 					}
@@ -63,28 +63,28 @@ public partial class GamePlay : MonoBehaviour {
 						 {
 							if ( ((enemyNo == 2)) ) {
 								AudioSource.PlayClipAtPoint(zombie_male_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[0], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 0, 0));
+								insenemyDie = Instantiate(enemyDie[0], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 0, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 4)) ) {
 								AudioSource.PlayClipAtPoint(zombie_female_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[1], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 50, 0));
+								insenemyDie = Instantiate(enemyDie[1], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 50, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 3)) ) {
 								AudioSource.PlayClipAtPoint(zombie_fat_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[2], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, -20, 0));
+								insenemyDie = Instantiate(enemyDie[2], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, -20, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 5)) ) {
 								AudioSource.PlayClipAtPoint(zombie_fat_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[2], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 40, 0));
+								insenemyDie = Instantiate(enemyDie[2], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 40, 0));
 							}
 						}
-						UnityEngine.Object.Destroy(insenemyDie as UnityEngine.Object, 4);
+						UnityEngine.Object.Destroy(insenemyDie, 4);
 					}
 				}
 				 {
@@ -92,7 +92,7 @@ public partial class GamePlay : MonoBehaviour {
 						timeCheckForGenRand = false;
 						drawBlood = false;
 						 {
-							yield return (object) new WaitForSeconds(2);
+							yield return new WaitForSeconds(2);
 						}
 						isWPClear2 = true;
 					}
@@ -106,40 +106,40 @@ public partial class GamePlay : MonoBehaviour {
 						 {
 							if ( ((enemyNo == 6)) ) {
 								AudioSource.PlayClipAtPoint(zombie_male_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[0], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 165, 0));
+								insenemyDie = Instantiate(enemyDie[0], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 165, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 8)) ) {
 								AudioSource.PlayClipAtPoint(zombie_male_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[0], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 120, 0));
+								insenemyDie = Instantiate(enemyDie[0], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 120, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 9)) ) {
 								AudioSource.PlayClipAtPoint(zombie_female_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[1], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 60, 0));
+								insenemyDie = Instantiate(enemyDie[1], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 60, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 10)) ) {
 								AudioSource.PlayClipAtPoint(zombie_female_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[1], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 100, 0));
+								insenemyDie = Instantiate(enemyDie[1], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 100, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 7)) ) {
 								AudioSource.PlayClipAtPoint(zombie_fat_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[2], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 165, 0));
+								insenemyDie = Instantiate(enemyDie[2], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 165, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 11)) ) {
 								AudioSource.PlayClipAtPoint(zombie_fat_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[2], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 100, 0));
+								insenemyDie = Instantiate(enemyDie[2], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 100, 0));
 							}
 						}
-						UnityEngine.Object.Destroy(insenemyDie as UnityEngine.Object, 4);
+						UnityEngine.Object.Destroy(insenemyDie, 4);
 					}
 				}
 				 {
@@ -147,7 +147,7 @@ public partial class GamePlay : MonoBehaviour {
 						timeCheckForGenRand = false;
 						drawBlood = false;
 						 {
-							yield return (object) new WaitForSeconds(2);
+							yield return new WaitForSeconds(2);
 						}
 						isWPClear3 = true;
 					}
@@ -161,52 +161,52 @@ public partial class GamePlay : MonoBehaviour {
 						 {
 							if ( ((enemyNo == 12)) ) {
 								AudioSource.PlayClipAtPoint(zombie_male_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[0], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 233, 0));
+								insenemyDie = Instantiate(enemyDie[0], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 233, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 13)) ) {
 								AudioSource.PlayClipAtPoint(zombie_male_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[0], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 233, 0));
+								insenemyDie = Instantiate(enemyDie[0], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 233, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 14)) ) {
 								AudioSource.PlayClipAtPoint(zombie_male_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[0], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 180, 0));
+								insenemyDie = Instantiate(enemyDie[0], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 180, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 15)) ) {
 								AudioSource.PlayClipAtPoint(zombie_female_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[1], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 233, 0));
+								insenemyDie = Instantiate(enemyDie[1], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 233, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 16)) ) {
 								AudioSource.PlayClipAtPoint(zombie_female_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[1], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 180, 0));
+								insenemyDie = Instantiate(enemyDie[1], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 180, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 17)) ) {
 								AudioSource.PlayClipAtPoint(zombie_female_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[1], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 185, 0));
+								insenemyDie = Instantiate(enemyDie[1], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 185, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 18)) ) {
 								AudioSource.PlayClipAtPoint(zombie_fat_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[2], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 233, 0));
+								insenemyDie = Instantiate(enemyDie[2], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 233, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 19)) ) {
 								AudioSource.PlayClipAtPoint(zombie_fat_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[2], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 185, 0));
+								insenemyDie = Instantiate(enemyDie[2], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 185, 0));
 							}
 						}
-						UnityEngine.Object.Destroy(insenemyDie as UnityEngine.Object, 4);
+						UnityEngine.Object.Destroy(insenemyDie, 4);
 					}
 				}
 				 {
@@ -214,7 +214,7 @@ public partial class GamePlay : MonoBehaviour {
 						timeCheckForGenRand = false;
 						drawBlood = false;
 						 {
-							yield return (object) new WaitForSeconds(2);
+							yield return new WaitForSeconds(2);
 						}
 						isWPClear4 = true;
 					}
@@ -230,64 +230,64 @@ public partial class GamePlay : MonoBehaviour {
 						 {
 							if ( ((enemyNo == 20)) ) {
 								AudioSource.PlayClipAtPoint(zombie_male_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[0], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 276, 0));
+								insenemyDie = Instantiate(enemyDie[0], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 276, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 21)) ) {
 								AudioSource.PlayClipAtPoint(zombie_male_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[0], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 340, 0));
+								insenemyDie = Instantiate(enemyDie[0], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 340, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 22)) ) {
 								AudioSource.PlayClipAtPoint(zombie_male_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[0], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 268, 0));
+								insenemyDie = Instantiate(enemyDie[0], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 268, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 23)) ) {
 								AudioSource.PlayClipAtPoint(zombie_female_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[1], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 275, 0));
+								insenemyDie = Instantiate(enemyDie[1], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 275, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 24)) ) {
 								AudioSource.PlayClipAtPoint(zombie_female_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[1], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 330, 0));
+								insenemyDie = Instantiate(enemyDie[1], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 330, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 25)) ) {
 								AudioSource.PlayClipAtPoint(zombie_female_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[1], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 330, 0));
+								insenemyDie = Instantiate(enemyDie[1], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 330, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 26)) ) {
 								AudioSource.PlayClipAtPoint(zombie_fat_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[2], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 276, 0));
+								insenemyDie = Instantiate(enemyDie[2], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 276, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 27)) ) {
 								AudioSource.PlayClipAtPoint(zombie_fat_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[2], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 330, 0));
+								insenemyDie = Instantiate(enemyDie[2], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 330, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 28)) ) {
 								AudioSource.PlayClipAtPoint(zombie_fat_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[2], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 305, 0));
+								insenemyDie = Instantiate(enemyDie[2], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 305, 0));
 							}
 						}
 						 {
 							if ( ((enemyNo == 29)) ) {
 								AudioSource.PlayClipAtPoint(zombie_fat_die, base.transform.position);
-								insenemyDie = (GameObject)Instantiate(enemyDie[2], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 260, 0));
+								insenemyDie = Instantiate(enemyDie[2], new Vector3(hit.point.x, -1, hit.point.z), Quaternion.Euler(0, 260, 0));
 							}
 						}
-						UnityEngine.Object.Destroy(insenemyDie as UnityEngine.Object, 4);
+						UnityEngine.Object.Destroy(insenemyDie, 4);
 					}
 				}
 				 {
@@ -300,7 +300,7 @@ public partial class GamePlay : MonoBehaviour {
 							// Only 0.5 seconds here. ResetEnemyFive waits another 0.5 seconds
 							// before clearing isWPClear5, so the flag stays true for about half a
 							// second.
-							yield return (object) new WaitForSeconds(0.5f);
+							yield return new WaitForSeconds(0.5f);
 						}
 						isWPClear5 = true;
 						StartCoroutine(ResetEnemyFive());
@@ -316,24 +316,18 @@ public partial class GamePlay : MonoBehaviour {
 	/// </summary>
 	public virtual IEnumerator ResetEnemyFive ()
 	{
-		 { int i = 20;
-		bool condition = (i <= 29
-		); for (; condition;i++, condition = (i <= 29
-		))
+		for (int i = 20; i <= 29; i++)
 		 {
 			enemyPower[i] = 1;
-		} }
-		 {
-			{ int j = 0;
-			bool conditionJ = (j <= 9
-			); for (; conditionJ;j++, conditionJ = (j <= 9
-			))
-			 {
-				wayPoint5[j].transform.position = wayPoint5Pos[j].transform.position;
-			} }
 		}
 		 {
-			yield return (object) new WaitForSeconds(0.5f);
+			for (int j = 0; j <= 9; j++)
+			 {
+				wayPoint5[j].transform.position = wayPoint5Pos[j].transform.position;
+			}
+		}
+		 {
+			yield return new WaitForSeconds(0.5f);
 		}
 		// Set only after the pause, so the new wave starts with its powers and positions already
 		// restored.
@@ -365,23 +359,23 @@ public partial class GamePlay : MonoBehaviour {
 	/// </summary>
 	public virtual void loadResources ()
 	{
-		gunSniper = ((Texture)(Resources.Load("weaponSniper", typeof(Texture))) as Texture);
-		texSniper = ((Texture)(Resources.Load("aimSniper", typeof(Texture))) as Texture);
-		texSnipe = ((Texture)(Resources.Load("texSnipe", typeof(Texture))) as Texture);
-		gunTT = ((Texture)(Resources.Load("weaponGun", typeof(Texture))) as Texture);
-		texPointer = ((Texture)(Resources.Load("aimGun", typeof(Texture))) as Texture);
-		texFire = ((Texture)(Resources.Load("texFire", typeof(Texture))) as Texture);
+		gunSniper = Resources.Load("weaponSniper", typeof(Texture)) as Texture;
+		texSniper = Resources.Load("aimSniper", typeof(Texture)) as Texture;
+		texSnipe = Resources.Load("texSnipe", typeof(Texture)) as Texture;
+		gunTT = Resources.Load("weaponGun", typeof(Texture)) as Texture;
+		texPointer = Resources.Load("aimGun", typeof(Texture)) as Texture;
+		texFire = Resources.Load("texFire", typeof(Texture)) as Texture;
 		// Same asset as texFire, kept in a separate field.
-		texFireSlctr = ((Texture)(Resources.Load("texFire", typeof(Texture))) as Texture);
-		clockBG = ((Texture)(Resources.Load("clockBG", typeof(Texture))) as Texture);
-		clockFG = ((Texture)(Resources.Load("clockFG", typeof(Texture))) as Texture);
-		texPause = ((Texture)(Resources.Load("texPause", typeof(Texture))) as Texture);
-		texResume = ((Texture)(Resources.Load("texResume", typeof(Texture))) as Texture);
-		texRestart = ((Texture)(Resources.Load("texRestart", typeof(Texture))) as Texture);
-		texMenu = ((Texture)(Resources.Load("texMenu", typeof(Texture))) as Texture);
-		texBGPause = ((Texture)(Resources.Load("pauseScreen", typeof(Texture))) as Texture);
-		texBGGameOver = ((Texture)(Resources.Load("texBGGameOver", typeof(Texture))) as Texture);
-		texBlood = ((Texture)(Resources.Load("blood", typeof(Texture))) as Texture);
+		texFireSlctr = Resources.Load("texFire", typeof(Texture)) as Texture;
+		clockBG = Resources.Load("clockBG", typeof(Texture)) as Texture;
+		clockFG = Resources.Load("clockFG", typeof(Texture)) as Texture;
+		texPause = Resources.Load("texPause", typeof(Texture)) as Texture;
+		texResume = Resources.Load("texResume", typeof(Texture)) as Texture;
+		texRestart = Resources.Load("texRestart", typeof(Texture)) as Texture;
+		texMenu = Resources.Load("texMenu", typeof(Texture)) as Texture;
+		texBGPause = Resources.Load("pauseScreen", typeof(Texture)) as Texture;
+		texBGGameOver = Resources.Load("texBGGameOver", typeof(Texture)) as Texture;
+		texBlood = Resources.Load("blood", typeof(Texture)) as Texture;
 	}
 
 	/// <summary>
@@ -465,7 +459,7 @@ public partial class GamePlay : MonoBehaviour {
 	{
 		handGunFireEffect.SetActive(true);
 		 {
-			yield return (object) new WaitForSeconds(0.15f);
+			yield return new WaitForSeconds(0.15f);
 		}
 		handGunFireEffect.SetActive(false);
 	}
