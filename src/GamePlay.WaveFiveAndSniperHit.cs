@@ -324,10 +324,9 @@ public IEnumerator checkSnipeHit(){
 		if (jerkTime > Time.time) {
 			// Each hit moves the character up by 0.01 units, and nothing in this method moves it
 			// back.
-			float a = character.transform.position.y + 0.01f;
-			Vector3 h = character.transform.position;
-			h.y = a;
-			character.transform.position = h;
+			Vector3 position = character.transform.position;
+			position.y = position.y + 0.01f;
+			character.transform.position = position;
 		}
 		// Tags map to chkPower indices in order: Enemy10–11 give 0–1, Enemy20–23 give 2–5,
 		// Enemy30–35 give 6–11, Enemy40–47 give 12–19, and Enemy50–59 give 20–29. For example,

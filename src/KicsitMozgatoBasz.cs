@@ -39,16 +39,14 @@ public class KicsitMozgatoBasz : MonoBehaviour
     // second and z after about 0.7 seconds.
     if(transform.position.x > curX + 0.01f)
     {
-      float resetX = curX;
       Vector3 vec = transform.position;
-      vec.x = resetX;
+      vec.x = curX;
       transform.position = vec;
     }
     if(transform.position.z > curZ + 0.007f)
     {
-      float resetZ = curZ;
       Vector3 vecZ = transform.position;
-      vecZ.z = resetZ;
+      vecZ.z = curZ;
       transform.position = vecZ;
     }
   }
